@@ -1,5 +1,6 @@
 using System;
 using System.Security.Cryptography.X509Certificates;
+using com.teltalin.ezsign.client.utils;
 
 namespace com.teltalin.ezsign.client.msg
 {
@@ -68,13 +69,13 @@ namespace com.teltalin.ezsign.client.msg
                 throw new KEzSignException("The signature to verify was null or empty.  Cannot verify signature");
 
             // Binary values are Base64 encoded so they can travel inside the text message.
-            m_msgDataItems[SIGNATURE_INDEX] = KBase64.ToBase64String(signature);
+            m_msgDataItems[SIGNATURE_INDEX] = KConvert.ToBase64String(signature);
 
 
             if (content == null || content.Length == 0)
                 throw new KEzSignException("The content data to verify was null or empty.  Cannot verify signature");
 
-            m_msgDataItems[CONTENT_INDEX] = KBase64.ToBase64String(content);
+            m_msgDataItems[CONTENT_INDEX] = KConvert.ToBase64String(content);
             // Flags travel as "1" or "0"; the getters below treat only "1" as true.
             m_msgDataItems[IS_DIGEST_INDEX] = isDigest ? "1" : "0";
             m_msgDataItems[BYPASS_REVOCATION_INDEX] = bypassRevocationCheck ? "1" : "0";
@@ -113,7 +114,7 @@ namespace com.teltalin.ezsign.client.msg
             try
             {
                 byte[] data = signerCert.GetRawCertData();
-                m_msgDataItems[SIGNER_CERT_INDEX] = KBase64.ToBase64String(data);
+                m_msgDataItems[SIGNER_CERT_INDEX] = KConvert.ToBase64String(data);
             } catch (Exception)
             {
                 throw new KEzSignException("There was an error extracting the data from the signer certificate.  Check the certificate is valid");
@@ -146,7 +147,7 @@ namespace com.teltalin.ezsign.client.msg
                     //Only prepend delimiter if we're going to have more than 1 cert here
                     if (i > 0) buffer.Append(CERT_DELIM);
                     byte[] data = otherCerts[i].GetRawCertData();
-                    string b64 = KBase64.ToBase64String(data);
+                    string b64 = KConvert.ToBase64String(data);
                     buffer.Append(b64);
                 }
 
@@ -166,13 +167,13 @@ namespace com.teltalin.ezsign.client.msg
         /// </summary>
         public byte[] getSignature()
         {
-            return KBase64.FromBase64String(m_msgDataItems[SIGNATURE_INDEX]);
+            return KConvert.B64StringToBytes(m_msgDataItems[SIGNATURE_INDEX]);
         }
 
 
         public byte[] getContent()
         {
-            return KBase64.FromBase64String(m_msgDataItems[CONTENT_INDEX]);
+            return KConvert.B64StringToBytes(m_msgDataItems[CONTENT_INDEX]);
         }
 
         public bool isDigest()

@@ -503,14 +503,12 @@ namespace TestClient
         }
 
         /// <summary>
-        /// Import throws if the file cannot be read or is not a certificate; chooseCert turns that
-        /// into a message.
+        /// The constructor throws if the file cannot be read or is not a certificate; chooseCert
+        /// turns that into a message.
         /// </summary>
         private X509Certificate loadCertData(String filename)
         {
-            X509Certificate cert = new X509Certificate ();
-
-            cert.Import (filename);
+            X509Certificate cert = new X509Certificate (filename);
 
             return cert;
         }
