@@ -125,7 +125,7 @@ namespace EzSignServer
                 req.CertificateExtensions.Add(X509AuthorityKeyIdentifierExtension.CreateFromCertificate(issuer, true, false));
                 byte[] serial = RandomNumberGenerator.GetBytes(8);
                 serial[0] &= 0x7F;
-                cert = req.Create(issuer, from, from.AddYears(10), serial).CopyWithPrivateKey(key);
+                cert = req.Create(issuer, from, issuer.NotAfter, serial).CopyWithPrivateKey(key);
             }
 
             File.WriteAllBytes(cerPath, cert.RawData);
