@@ -41,14 +41,14 @@ namespace TestClient
             this.detailsTextBox.Name = "detailsTextBox";
             this.detailsTextBox.ReadOnly = true;
             this.detailsTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Both;
-            this.detailsTextBox.TabIndex = 0;
+            this.detailsTextBox.TabIndex = 1;
             // 
             // closeButton
             // 
             this.closeButton.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.closeButton.Name = "closeButton";
             this.closeButton.Size = new System.Drawing.Size(600, 30);
-            this.closeButton.TabIndex = 1;
+            this.closeButton.TabIndex = 0;
             this.closeButton.Text = "Close";
             this.closeButton.UseVisualStyleBackColor = true;
             this.closeButton.Click += new System.EventHandler(this.closeButton_Click);
