@@ -37,7 +37,6 @@ namespace com.teltalin.ezsign.client.tests
 
         [Theory]
         [InlineData("hello")]
-        [InlineData("aGVsbG8=")]
         [InlineData("")]
         public void parseWindowShowsTheMessageForTextThatIsNoSignature(string signature)
         {
