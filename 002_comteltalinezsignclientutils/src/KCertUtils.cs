@@ -17,6 +17,12 @@ namespace com.teltalin.ezsign.client.utils
             // The key algorithm friendly name is what gets cut out of the signature algorithm
             // friendly name, so both must come from the same OID name table for the match to work.
             string encAlg = this.getCertificateEncryptionAlgorithm(cert);
+            // An elliptic-curve key is named ECC, while its signature algorithm is named
+            // <DIGEST NAME>ECDSA, e.g. sha256ECDSA.
+            if (encAlg == "ECC")
+            {
+                encAlg = "ECDSA";
+            }
             //Remove the encryption algorithm name from the digest and algorithm name
             int index = sigAlg.IndexOf(encAlg);
             // When the key name does not occur in the signature name, the whole signature name is

@@ -7,7 +7,8 @@ namespace com.teltalin.ezsign.client.tests
     /// The files in data/: a root CA (root.cer), and detached PKCS#7 signatures over
     /// "Some data to sign" by a signer issued by an intermediate CA that the root issued, with the
     /// signer and the intermediate embedded, made with openssl cms with and without signed
-    /// attributes.
+    /// attributes; and a self-signed certificate with an elliptic-curve key signed with SHA-256
+    /// (ec.cer).
     /// </summary>
     static class TestData
     {
