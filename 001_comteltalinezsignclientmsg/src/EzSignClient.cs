@@ -128,7 +128,7 @@ namespace com.teltalin.ezsign.client
                     return Encoding.UTF8.GetString(reply.ToArray());
                 }
             }
-            catch (Exception e) when (e is SocketException || e is IOException)
+            catch (Exception e) when (e is SocketException || e is IOException || e is ArgumentOutOfRangeException)
             {
                 throw new KEzSignConnectException("Could not communicate with the server at " + m_host + ":" + m_port + ". " + e.Message);
             }

@@ -225,20 +225,26 @@ namespace TestClient
 
         /// <summary>
         /// Replaces any earlier client. An empty auth code selects the two-argument constructor.
-        /// Int32.Parse throws FormatException or OverflowException for a port such as "abc" or
-        /// "99999999999". Of the shown operations, only verifySignature catches that exception.
+        /// A port that is not a number, such as "abc" or "99999999999", throws KEzSignException,
+        /// which every operation catches.
         /// </summary>
         private void connect()
         {
+            int port;
+            if (!Int32.TryParse(this.portTextBox.Text, out port))
+            {
+                throw new KEzSignException("The port must be a number");
+            }
+
             if (this.authCodeTextBox.Text == null || this.authCodeTextBox.Text.Length == 0)
             {
                 this.client = new EzSignClient(this.ipAddressTextBox.Text, 
-                                               Int32.Parse(this.portTextBox.Text));
+                                               port);
             }
             else
             {
                 this.client = new EzSignClient(this.ipAddressTextBox.Text,
-                                               Int32.Parse(this.portTextBox.Text),
+                                               port,
                                                this.authCodeTextBox.Text);
             }
 

@@ -88,7 +88,7 @@ namespace com.teltalin.ezsign.client.tests
         }
 
         [Fact]
-        public void closedPortGivesConnectException()
+        public void closedOrOutOfRangePortGivesConnectException()
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -97,6 +97,7 @@ namespace com.teltalin.ezsign.client.tests
 
             KEzSignConnectException e = Assert.Throws<KEzSignConnectException>(() => new EzSignClient("127.0.0.1", port).generateRandomBytes("CH", 10));
             Assert.Contains("127.0.0.1:" + port, e.Message);
+            Assert.Throws<KEzSignConnectException>(() => new EzSignClient("127.0.0.1", 70000).generateRandomBytes("CH", 10));
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Reflection;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Windows.Forms;
@@ -44,6 +45,19 @@ namespace com.teltalin.ezsign.client.tests
         }
 
         [Fact]
+        public void portThatIsNoNumberGivesEzSignException()
+        {
+            using (Form1 form = new Form1())
+            {
+                form.Controls.Find("portTextBox", true)[0].Text = "abc";
+                MethodInfo connect = typeof(Form1).GetMethod("connect", BindingFlags.NonPublic | BindingFlags.Instance);
+
+                TargetInvocationException e = Assert.Throws<TargetInvocationException>(() => connect.Invoke(form, null));
+                Assert.IsType<KEzSignException>(e.InnerException);
+            }
+        }
+
+        [Fact]
         public void certificateNamesAndFlagsTellRootCaAndEndCertificates()
         {
             KCertUtils utils = new KCertUtils();
@@ -56,6 +70,7 @@ namespace com.teltalin.ezsign.client.tests
             Assert.True(!utils.isCertificateRoot(intermediate) && utils.isCertificateCA(intermediate));
             Assert.False(utils.isCertificateRoot(signer) || utils.isCertificateCA(signer));
             Assert.Equal("SHA256", utils.getCertificateDigestAlgorithm(signer));
+            Assert.Equal("SHA256withECC", utils.getCertificateAlgorithmName(new X509Certificate2(TestData.path("ec.cer"))));
             Assert.Equal("NonRepudiation, DigitalSignature", utils.getKeyUsages(signer));
             Assert.Equal("", utils.getKeyUsages(new X509Certificate(TestData.path("root.cer"))));
         }
