@@ -229,7 +229,7 @@ namespace TestClient
             this.signButton.TabIndex = 0;
             this.signButton.Text = "Sign";
             this.signButton.UseVisualStyleBackColor = true;
-            this.signButton.Click += new System.EventHandler(this.button1_Click);
+            this.signButton.Click += new System.EventHandler(this.signButton_Click);
             // 
             // panel1
             // 

@@ -49,7 +49,7 @@ namespace TestClient
                 // For example, "CAFE" would otherwise decode as Base64.
                 try
                 {
-                    byte[] hexData = Utils.asciiStringToByteArray(tb.Text);
+                    byte[] hexData = Utils.asciiHexStringToByteArray(tb.Text);
 
                     this.encDataIsASCIIHexRadioButton.Checked = true;
 
@@ -218,7 +218,7 @@ namespace TestClient
         /**
          * Perform signature button click
          */
-        private void button1_Click(object sender, EventArgs e)
+        private void signButton_Click(object sender, EventArgs e)
         {
             sign();
         }

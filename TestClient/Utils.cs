@@ -136,14 +136,14 @@ namespace TestClient
             return stringVal;
         }
 
-        public static string byteArrayToASCIIString(byte[] ba)
+        public static string byteArrayToASCIIHexString(byte[] ba)
         {
             StringBuilder hex = new StringBuilder(ba.Length * 2);
             foreach (byte b in ba)
                 hex.AppendFormat("{0:x2}", b);
             return hex.ToString();
         }
-        public static byte[] asciiStringToByteArray(string hex)
+        public static byte[] asciiHexStringToByteArray(string hex)
         {
             int NumberChars = hex.Length;
             // An odd-length string throws from Substring on the last pair. Non-hex characters
