@@ -514,9 +514,7 @@ namespace TestClient
         /// </summary>
         private X509Certificate loadCertData(String filename)
         {
-            X509Certificate cert = new X509Certificate (filename);
-
-            return cert;
+            return new X509Certificate (filename);
         }
 
         /// <summary>

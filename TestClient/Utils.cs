@@ -21,7 +21,6 @@ namespace TestClient
         /// <returns>true if the data is ascii hex format, false otherwise</returns>
         public static bool dataIsASCIIHex(byte[] fileData)
         {
-            bool noError = true;
             // Empty data skips the loop and counts as hex. Null data throws before any check.
             int searchLen = getSearchLen(fileData.Length);
 
@@ -60,7 +59,7 @@ namespace TestClient
                 }
             }
 
-            return noError;
+            return true;
         }
         /// <summary>
         /// Accepts printable ASCII plus CR, LF and tab within the search length. Empty data returns
@@ -68,7 +67,6 @@ namespace TestClient
         /// </summary>
         public static bool dataIsText(byte[] fileData)
         {
-            bool noError = true;
             int searchLen = getSearchLen(fileData.Length);
 
             for (int i = 0; i < searchLen; i++)
@@ -90,7 +88,7 @@ namespace TestClient
                 }
 
             }
-            return noError;
+            return true;
         }
         /// <summary>
         /// The search length for data pattern finds, we should not search the entire
@@ -104,7 +102,7 @@ namespace TestClient
             // and 2000 gives 2000/3 = 666.
             if (dataLen > (512*2))
             {
-                searchLen = dataLen / ((int)(searchLen/512));
+                searchLen = dataLen / (searchLen/512);
             }
 
             return searchLen;
@@ -131,7 +129,7 @@ namespace TestClient
             {
                 // Gives two uppercase digits per byte, so 171 becomes "AB" and the output is twice
                 // the input length.
-                stringVal += string.Format("{0:X2}", Convert.ToUInt32(d.ToString()));
+                stringVal += string.Format("{0:X2}", d);
             }
             return stringVal;
         }

@@ -55,11 +55,7 @@ namespace com.teltalin.ezsign.client.utils
             // This cast throws InvalidCastException for a plain X509Certificate. Callers must pass
             // an X509Certificate2.
             X509Certificate2 cert2 = (X509Certificate2)cert;
-            System.Security.Cryptography.Oid oid = cert2.SignatureAlgorithm;
-            // The name is read from a new Oid built from the certificate's one, not from the
-            // certificate's Oid directly.
-            System.Security.Cryptography.Oid safeOid = new System.Security.Cryptography.Oid(oid);
-            return safeOid.FriendlyName;
+            return cert2.SignatureAlgorithm.FriendlyName;
         }
 
         /// <summary>

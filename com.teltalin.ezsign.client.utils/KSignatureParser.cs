@@ -69,7 +69,7 @@ namespace com.teltalin.ezsign.client.utils
                 // null and both algorithm names stay "Unknown".
                 if (signerEnum.MoveNext())
                 {
-                    SignerInfo signerInfo = signerEnum.Current; ;
+                    SignerInfo signerInfo = signerEnum.Current;
                     // Certificate can be null when the signer's certificate is not embedded. The
                     // next line would then throw, and the error surfaces as a parse error.
                     m_signerCertificate = signerInfo.Certificate;
